@@ -1,10 +1,12 @@
 namespace PostFlushEvent.Models
 {
     using EleWise.ELMA.Documents.Models;
+    using EleWise.ELMA.Model.Attributes;
 
     /// <summary>
     /// Действия для объекта "DocFax"
     /// </summary>
+    [DisplayName(typeof(__Resources_DocFaxActions), "DisplayName")]
     public class DocFaxActions : DocumentActions
     {
         /// <summary>
