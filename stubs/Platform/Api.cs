@@ -4,9 +4,7 @@ namespace EleWise.ELMA
 {
     public static class SR
     {
-        /// <summary>
-        /// No translation catalogue here: a key reads as itself.
-        /// </summary>
+        // No translation catalogue here: a key reads as itself.
         public static string T(string text)
         {
             return text;
@@ -30,17 +28,9 @@ namespace EleWise.ELMA.Runtime.NH.Listeners
 
     public abstract class PostFlushEventListener : IPostInsertEventListener, IPostUpdateEventListener, IPostCollectionUpdateEventListener
     {
-        public virtual void OnPostInsert(PostInsertEvent @event)
-        {
-        }
-
-        public virtual void OnPostUpdate(PostUpdateEvent @event)
-        {
-        }
-
-        public virtual void OnPostUpdateCollection(PostCollectionUpdateEvent @event)
-        {
-        }
+        public virtual void OnPostInsert(PostInsertEvent @event) { }
+        public virtual void OnPostUpdate(PostUpdateEvent @event) { }
+        public virtual void OnPostUpdateCollection(PostCollectionUpdateEvent @event) { }
 
         public Task OnPostInsertAsync(PostInsertEvent @event, CancellationToken cancellationToken)
         {

@@ -1,38 +1,39 @@
 // Stand-in for the host platform's API: the metadata attributes the module carries. They take
 // what the module passes and keep nothing; the platform reads them with CustomAttributeData.
+#pragma warning disable CS9113 // parameters are unread: nothing is kept
 namespace EleWise.ELMA.Model.Attributes
 {
     using System;
     using EleWise.ELMA.Model.Metadata;
 
-    public class MetadataAccessLevelAttribute : Attribute { public MetadataAccessLevelAttribute(MetadataAccessLevel value) { } }
-    public class NeedAnswerAttribute : Attribute { public NeedAnswerAttribute(bool value) { } }
-    public class AnswerDocumentPropertyAttribute : Attribute { public AnswerDocumentPropertyAttribute(string value) { } }
-    public class DisplayNameAttribute : Attribute { public DisplayNameAttribute(Type resourceType, string propertyName) { } }
-    public class EnableCryptoAttribute : Attribute { public EnableCryptoAttribute(bool value) { } }
-    public class MetadataTypeAttribute : Attribute { public MetadataTypeAttribute(Type value) { } }
-    public class UidAttribute : Attribute { public UidAttribute(string value) { } }
-    public class EntityAttribute : Attribute { public EntityAttribute(string value) { } }
-    public class IdTypeAttribute : Attribute { public IdTypeAttribute(string value) { } }
-    public class EntityMetadataTypeAttribute : Attribute { public EntityMetadataTypeAttribute(EntityMetadataType value) { } }
-    public class FilterableAttribute : Attribute { }
-    public class ImplementationUidAttribute : Attribute { public ImplementationUidAttribute(string value) { } }
-    public class FilterTypeAttribute : Attribute { public FilterTypeAttribute(Type value) { } }
-    public class ActionsTypeAttribute : Attribute { public ActionsTypeAttribute(Type value) { } }
-    public class DisableCreateAttribute : Attribute { public DisableCreateAttribute(bool value) { } }
-    public class BaseClassAttribute : Attribute { public BaseClassAttribute(string value) { } }
-    public class AllowCreateHeirsAttribute : Attribute { public AllowCreateHeirsAttribute(bool value) { } }
-    public class ControlOnSendingValueAttribute : Attribute { public ControlOnSendingValueAttribute(bool value) { } }
-    public class IsAllowRenameAttribute : Attribute { public IsAllowRenameAttribute(bool value) { } }
-    public class DisplayFormatAttribute : Attribute { public DisplayFormatAttribute(string value) { } }
-    public class TemplateNameAttribute : Attribute { public TemplateNameAttribute(string value) { } }
-    public class MultipleRegistrationAttribute : Attribute { public MultipleRegistrationAttribute(bool value) { } }
-    public class UploadButtonAttribute : Attribute { public UploadButtonAttribute(bool value) { } }
-    public class ScanButtonAttribute : Attribute { public ScanButtonAttribute(bool value) { } }
-    public class TemplateButtonAttribute : Attribute { public TemplateButtonAttribute(bool value) { } }
-    public class TableViewAttribute : Attribute { public TableViewAttribute(string value) { } }
-    public class EntityPropertyAttribute : Attribute { }
-    public class PropertyAttribute : Attribute { public PropertyAttribute(string value) { } }
+    public class MetadataAccessLevelAttribute(MetadataAccessLevel value) : Attribute;
+    public class NeedAnswerAttribute(bool value) : Attribute;
+    public class AnswerDocumentPropertyAttribute(string value) : Attribute;
+    public class DisplayNameAttribute(Type resourceType, string propertyName) : Attribute;
+    public class EnableCryptoAttribute(bool value) : Attribute;
+    public class MetadataTypeAttribute(Type value) : Attribute;
+    public class UidAttribute(string value) : Attribute;
+    public class EntityAttribute(string value) : Attribute;
+    public class IdTypeAttribute(string value) : Attribute;
+    public class EntityMetadataTypeAttribute(EntityMetadataType value) : Attribute;
+    public class FilterableAttribute : Attribute;
+    public class ImplementationUidAttribute(string value) : Attribute;
+    public class FilterTypeAttribute(Type value) : Attribute;
+    public class ActionsTypeAttribute(Type value) : Attribute;
+    public class DisableCreateAttribute(bool value) : Attribute;
+    public class BaseClassAttribute(string value) : Attribute;
+    public class AllowCreateHeirsAttribute(bool value) : Attribute;
+    public class ControlOnSendingValueAttribute(bool value) : Attribute;
+    public class IsAllowRenameAttribute(bool value) : Attribute;
+    public class DisplayFormatAttribute(string value) : Attribute;
+    public class TemplateNameAttribute(string value) : Attribute;
+    public class MultipleRegistrationAttribute(bool value) : Attribute;
+    public class UploadButtonAttribute(bool value) : Attribute;
+    public class ScanButtonAttribute(bool value) : Attribute;
+    public class TemplateButtonAttribute(bool value) : Attribute;
+    public class TableViewAttribute(string value) : Attribute;
+    public class EntityPropertyAttribute : Attribute;
+    public class PropertyAttribute(string value) : Attribute;
 
     public class CryptoSettingsAttribute : Attribute
     {
@@ -46,7 +47,7 @@ namespace EleWise.ELMA.Model.Managers
 {
     using System;
 
-    public class DefaultManagerAttribute : Attribute { public DefaultManagerAttribute(Type value) { } }
+    public class DefaultManagerAttribute(Type value) : Attribute;
 }
 
 namespace EleWise.ELMA.Model.Types.Settings
