@@ -14,7 +14,7 @@ namespace Example
     using NHibernate.Tool.hbm2ddl;
     using PostFlushEvent.Models;
 
-    // The entity classes the platform would generate for the module's types.
+    // Entities the platform would generate for the module's types.
     public class User : IUser
     {
         public virtual int Id { get; set; }
@@ -53,10 +53,9 @@ namespace Example
         public override bool UseNamedPrefixInSql => true;
         public override bool UseNamedPrefixInParameter => true;
         public override string NamedPrefix => "@";
-        public override bool SupportsMultipleOpenReaders => false;
     }
 
-    // Does the platform's part: the database, the mapping and the module's components as listeners.
+    // The platform's part: the database and the module's components as listeners.
     public static class Host
     {
         public static ISessionFactory Start(string databaseFile)
@@ -104,7 +103,6 @@ namespace Example
                 session.Save(changeAuthor);
                 docFax.ChangeAuthor = changeAuthor;
                 session.Flush();
-                session.Flush();
                 var contractor = new Contractor();
                 contractorId = session.Save(contractor);
                 session.Flush();
@@ -112,7 +110,6 @@ namespace Example
                 {
                     contractor.Phone.Add(new Phone { PhoneString = phoneString });
                 }
-                session.Flush();
                 session.Flush();
             }
             using (var session = factory.OpenSession())

@@ -22,9 +22,11 @@ namespace PostFlushEvent.Extensions
             var docfax = @event.Entity as IDocFax;
             if (docfax != null)
             {
-                // Runs after the row is inserted, so this assignment only persists if something
-                // flushes the entity again. Throws if the creation author is null.
+                // Runs after the row is inserted, so the row and its loaded state are updated too.
+                // Throws if the creation author is null.
                 docfax.Description = $"Автор создания: {docfax.CreationAuthor.FullName}\r\n";
+                @event.State[Array.IndexOf(@event.Persister.PropertyNames, "Description")] = docfax.Description;
+                @event.Persister.Update(@event.Id, @event.State, null, false, null, null, docfax, null, @event.Session);
             }
         }
         public override void OnPostUpdate(PostUpdateEvent @event)
@@ -35,6 +37,8 @@ namespace PostFlushEvent.Extensions
                 // Invariant culture keeps the timestamp format independent of server locale. Uses
                 // local server time, not UTC.
                 docfax.IzmenilDokument =  $"{docfax.ChangeAuthor} в {DateTime.Now.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+                @event.State[Array.IndexOf(@event.Persister.PropertyNames, "IzmenilDokument")] = docfax.IzmenilDokument;
+                @event.Persister.Update(@event.Id, @event.State, null, false, null, null, docfax, null, @event.Session);
             }
         }
         public override void OnPostUpdateCollection(PostCollectionUpdateEvent @event)
@@ -59,10 +63,12 @@ namespace PostFlushEvent.Extensions
                     string PhoneString = phone.PhoneString;
                     foreach (string s in sympols)
                     {
-                        // A null phone string would throw here.
-                        PhoneString = PhoneString.Replace(s, string.Empty);
+                        PhoneString = PhoneString?.Replace(s, string.Empty);
                     }
                     phone.PhoneString = PhoneString;
+                    var entry = @event.Session.PersistenceContext.GetEntry(phone);
+                    entry.LoadedState[Array.IndexOf(entry.Persister.PropertyNames, "PhoneString")] = PhoneString;
+                    entry.Persister.Update(entry.Id, entry.LoadedState, null, false, null, null, phone, null, @event.Session);
                 }
             }   
         }

@@ -16,7 +16,6 @@ namespace EleWise.ELMA.ComponentModel
 {
     using System;
 
-    [AttributeUsage(AttributeTargets.Class)]
     public class ComponentAttribute : Attribute { }
 }
 
@@ -32,23 +31,9 @@ namespace EleWise.ELMA.Runtime.NH.Listeners
         public virtual void OnPostUpdate(PostUpdateEvent @event) { }
         public virtual void OnPostUpdateCollection(PostCollectionUpdateEvent @event) { }
 
-        public Task OnPostInsertAsync(PostInsertEvent @event, CancellationToken cancellationToken)
-        {
-            OnPostInsert(@event);
-            return Task.CompletedTask;
-        }
-
-        public Task OnPostUpdateAsync(PostUpdateEvent @event, CancellationToken cancellationToken)
-        {
-            OnPostUpdate(@event);
-            return Task.CompletedTask;
-        }
-
-        public Task OnPostUpdateCollectionAsync(PostCollectionUpdateEvent @event, CancellationToken cancellationToken)
-        {
-            OnPostUpdateCollection(@event);
-            return Task.CompletedTask;
-        }
+        public Task OnPostInsertAsync(PostInsertEvent @event, CancellationToken cancellationToken) { OnPostInsert(@event); return Task.CompletedTask; }
+        public Task OnPostUpdateAsync(PostUpdateEvent @event, CancellationToken cancellationToken) { OnPostUpdate(@event); return Task.CompletedTask; }
+        public Task OnPostUpdateCollectionAsync(PostCollectionUpdateEvent @event, CancellationToken cancellationToken) { OnPostUpdateCollection(@event); return Task.CompletedTask; }
     }
 }
 
@@ -107,8 +92,7 @@ namespace EleWise.ELMA.Model.Views
     public enum Visibility { }
 }
 
-// IDocFax.cs imports the four namespaces below and takes nothing from them: a marker type in each
-// lets those imports resolve.
+// Namespaces that IDocFax.cs imports and takes nothing from.
 namespace EleWise.ELMA.Model.Entities
 {
     internal class Marker { }

@@ -1,6 +1,6 @@
-// Stand-in for the host platform's API: the metadata attributes the module carries. They take
-// what the module passes and keep nothing; the platform reads them with CustomAttributeData.
-#pragma warning disable CS9113 // parameters are unread: nothing is kept
+// Stand-in for the host platform's API: the metadata attributes. They keep nothing; the platform
+// reads them with CustomAttributeData.
+#pragma warning disable CS9113
 namespace EleWise.ELMA.Model.Attributes
 {
     using System;

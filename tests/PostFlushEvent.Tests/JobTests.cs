@@ -13,7 +13,6 @@ namespace PostFlushEvent.Tests
 
     public class JobTests
     {
-        // Jobs 1 to 3 run on a session of the example's Host over a new database file.
         private static ISession OpenSession()
         {
             return Host.Start(Path.GetTempFileName()).OpenSession();
@@ -34,7 +33,10 @@ namespace PostFlushEvent.Tests
         {
             using (var session = OpenSession())
             {
-                Assert.Equal("Автор создания: Иван Петров\r\n", SaveDocFax(session).Description);
+                var docFax = SaveDocFax(session);
+                Assert.Null(docFax.IzmenilDokument);
+                session.Refresh(docFax);
+                Assert.Equal("Автор создания: Иван Петров\r\n", docFax.Description);
             }
         }
 
@@ -48,6 +50,7 @@ namespace PostFlushEvent.Tests
                 session.Save(changeAuthor);
                 docFax.ChangeAuthor = changeAuthor;
                 session.Flush();
+                session.Refresh(docFax);
                 var parts = docFax.IzmenilDokument.Split(" в ");
                 Assert.Equal("Мария Сидорова", parts[0]);
                 var time = DateTime.Parse(parts[1], CultureInfo.InvariantCulture);
@@ -65,14 +68,15 @@ namespace PostFlushEvent.Tests
                 session.Save(contractor);
                 session.Flush();
                 contractor.Phone.Add(new Phone { PhoneString = "8-800-555 35 35" });
+                contractor.Phone.Add(new Phone());
                 session.Flush();
+                session.Refresh(contractor);
                 Assert.Contains(contractor.Phone, phone => phone.PhoneString == "+74951234567");
                 Assert.Contains(contractor.Phone, phone => phone.PhoneString == "88005553535");
             }
         }
 
-        // Job 4 reads a DisplayName as the platform does: the attribute's arguments name a
-        // resource class and its static property.
+        // Reads a DisplayName as the platform does, from its resource class and property.
         private static string DisplayName(MemberInfo member)
         {
             var arguments = member.GetCustomAttributesData()
