@@ -36,7 +36,7 @@ namespace PostFlushEvent.Extensions
             {
                 // Invariant culture keeps the timestamp format independent of server locale. Uses
                 // local server time, not UTC.
-                docfax.IzmenilDokument =  $"{docfax.ChangeAuthor} в {DateTime.Now.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+                docfax.IzmenilDokument = $"{docfax.ChangeAuthor} в {DateTime.Now.ToString(CultureInfo.InvariantCulture)}";
                 @event.State[Array.IndexOf(@event.Persister.PropertyNames, "IzmenilDokument")] = docfax.IzmenilDokument;
                 @event.Persister.Update(@event.Id, @event.State, null, false, null, null, docfax, null, @event.Session);
             }
@@ -44,7 +44,7 @@ namespace PostFlushEvent.Extensions
         public override void OnPostUpdateCollection(PostCollectionUpdateEvent @event)
         {
             IPersistentCollection collection = @event.Collection;
-            CollectionEntry collEntry = (@event.Session as ISessionImplementor).PersistenceContext.GetCollectionEntry(@event.Collection);
+            CollectionEntry collEntry = @event.Session.PersistenceContext.GetCollectionEntry(@event.Collection);
             // Entries are read through the persister the collection was loaded with.
             IEnumerable Entities = collection.Entries(collEntry.LoadedPersister);
             // Space, dash and both round brackets are removed, e.g. "+7 (495) 123-45-67" becomes
@@ -57,9 +57,8 @@ namespace PostFlushEvent.Extensions
             foreach (object item in Entities)
             {
                 // Non-phone elements in the collection are left untouched.
-                if (item is IPhone)
+                if (item is IPhone phone)
                 {
-                    var phone = item as IPhone;
                     string PhoneString = phone.PhoneString;
                     foreach (string s in sympols)
                     {
