@@ -49,18 +49,18 @@ namespace PostFlushEvent.Extensions
             IEnumerable Entities = collection.Entries(collEntry.LoadedPersister);
             // Space, dash and both round brackets are removed, e.g. "+7 (495) 123-45-67" becomes
             // "+74951234567".
-            List<string> sympols = new List<string>();
-            sympols.Add(" ");
-            sympols.Add("-");
-            sympols.Add("(");
-            sympols.Add(")");
+            List<string> symbols = new List<string>();
+            symbols.Add(" ");
+            symbols.Add("-");
+            symbols.Add("(");
+            symbols.Add(")");
             foreach (object item in Entities)
             {
                 // Non-phone elements in the collection are left untouched.
                 if (item is IPhone phone)
                 {
                     string PhoneString = phone.PhoneString;
-                    foreach (string s in sympols)
+                    foreach (string s in symbols)
                     {
                         PhoneString = PhoneString?.Replace(s, string.Empty);
                     }
