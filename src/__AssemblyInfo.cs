@@ -10,14 +10,13 @@ namespace PostFlushEvent
     internal class __AssemblyInfo
     {
         /// <summary>
-        /// The string form and the Guid below must hold the same value, since attributes can only
-        /// take the constant.
+        /// The string form, for attributes, which can only take a constant.
         /// </summary>
         public const string UID_S = "42fba63d-f9e9-4592-a4d4-9576266428ae";
         /// <summary>
         /// Parsed once at type load; a malformed string would fail the whole type.
         /// </summary>
-        private static Guid _UID = new Guid("42fba63d-f9e9-4592-a4d4-9576266428ae");
+        private static Guid _UID = new Guid(UID_S);
         public static Guid UID
         {
             get

@@ -9,7 +9,7 @@ namespace PostFlushEvent
         /// </summary>
         public const string ModuleId = "PostFlushEvent";
         public const string UID_S = "33ea00c2-3185-45b7-96fb-b8e8da8fd356";
-        public static readonly Guid UID = new Guid("33ea00c2-3185-45b7-96fb-b8e8da8fd356");
+        public static readonly Guid UID = new Guid(UID_S);
         /// <summary>
         /// Resolved once at type initialization, so a later culture change does not update it.
         /// </summary>
