@@ -31,9 +31,21 @@ namespace EleWise.ELMA.Runtime.NH.Listeners
         public virtual void OnPostUpdate(PostUpdateEvent @event) { }
         public virtual void OnPostUpdateCollection(PostCollectionUpdateEvent @event) { }
 
-        public Task OnPostInsertAsync(PostInsertEvent @event, CancellationToken cancellationToken) { OnPostInsert(@event); return Task.CompletedTask; }
-        public Task OnPostUpdateAsync(PostUpdateEvent @event, CancellationToken cancellationToken) { OnPostUpdate(@event); return Task.CompletedTask; }
-        public Task OnPostUpdateCollectionAsync(PostCollectionUpdateEvent @event, CancellationToken cancellationToken) { OnPostUpdateCollection(@event); return Task.CompletedTask; }
+        public Task OnPostInsertAsync(PostInsertEvent @event, CancellationToken cancellationToken)
+        {
+            OnPostInsert(@event);
+            return Task.CompletedTask;
+        }
+        public Task OnPostUpdateAsync(PostUpdateEvent @event, CancellationToken cancellationToken)
+        {
+            OnPostUpdate(@event);
+            return Task.CompletedTask;
+        }
+        public Task OnPostUpdateCollectionAsync(PostCollectionUpdateEvent @event, CancellationToken cancellationToken)
+        {
+            OnPostUpdateCollection(@event);
+            return Task.CompletedTask;
+        }
     }
 }
 
